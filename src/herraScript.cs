@@ -1,6 +1,10 @@
 using UnityEngine;
 
 public partial class herraScript : MonoBehaviour {
+	public float herraEnter;
+	public Vector3 toPosition;
+	Vector3 fromPosition;
+	float seconds;
     public herraScript() {
         herraEnter = 2.0f;
     }

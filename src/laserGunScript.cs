@@ -1,6 +1,12 @@
 using UnityEngine;
 
 public partial class laserGunScript : MonoBehaviour {
+	public Vector3 oscillateRate;
+	public Vector3 oscillatePhase;
+	public Vector3 oscillateSize;
+	public float rotate;
+	Vector3 startPos;
+	Vector3 seconds;
 
 	// Use this for initialization
 	void Start () {

@@ -1,6 +1,10 @@
 using UnityEngine;
 
 public partial class lightFadeScript : MonoBehaviour {
+	public Light valo;
+	public float startFade;
+	public bool fadeTotally;
+	float seconds;
     public lightFadeScript() {
         startFade = 2.0f;
     }

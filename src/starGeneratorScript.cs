@@ -1,6 +1,10 @@
 using UnityEngine;
 
 public partial class starGeneratorScript : MonoBehaviour {
+	public GameObject star;
+	public float interval;
+	public int howManyStars;
+	float seconds;
     public starGeneratorScript() {
         howManyStars = 12;
     }
