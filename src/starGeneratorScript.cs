@@ -22,7 +22,7 @@ public partial class starGeneratorScript : MonoBehaviour {
             // evenly spaced.
             seconds -= interval;
             // spawn new star
-            GameObject newStar = Instantiate(star, transform.position, Quaternion.identity) as GameObject;
+            Instantiate(star, transform.position, Quaternion.identity);
             howManyStars--;
         }
     }
